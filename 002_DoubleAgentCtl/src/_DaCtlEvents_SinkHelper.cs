@@ -1,0 +1,351 @@
+using System.Security;
+using System.Runtime;
+using System.Runtime.InteropServices;
+namespace DoubleAgentCtl
+{
+    // Wrapper class for connection point container events in interface _DaCtlEvents
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
+    public sealed class _DaCtlEvents_SinkHelper : _DaCtlEvents
+    {
+        /// <summary>
+        /// Cookie returned when this sink is advised on the control's connection point; it stays 0
+        /// until then and is the value needed to unadvise the same sink later.
+        /// </summary>
+        public int m_dwCookie;
+
+        /// <summary>
+        /// One delegate per event of _DaCtlEvents; a null field means nobody is listening, and the
+        /// matching method then does nothing and returns normally.
+        /// </summary>
+        public _DaCtlEvents_ActivateInputEventHandler m_ActivateInputDelegate;
+        public _DaCtlEvents_DeactivateInputEventHandler m_DeactivateInputDelegate;
+        public _DaCtlEvents_ClickEventHandler m_ClickDelegate;
+        public _DaCtlEvents_DblClickEventHandler m_DblClickDelegate;
+        public _DaCtlEvents_DragStartEventHandler m_DragStartDelegate;
+        public _DaCtlEvents_DragCompleteEventHandler m_DragCompleteDelegate;
+        public _DaCtlEvents_ShowEventHandler m_ShowDelegate;
+        public _DaCtlEvents_HideEventHandler m_HideDelegate;
+        public _DaCtlEvents_RequestStartEventHandler m_RequestStartDelegate;
+        public _DaCtlEvents_RequestCompleteEventHandler m_RequestCompleteDelegate;
+        public _DaCtlEvents_RestartEventHandler m_RestartDelegate;
+        public _DaCtlEvents_ShutdownEventHandler m_ShutdownDelegate;
+        public _DaCtlEvents_BookmarkEventHandler m_BookmarkDelegate;
+        public _DaCtlEvents_CommandEventHandler m_CommandDelegate;
+        public _DaCtlEvents_IdleStartEventHandler m_IdleStartDelegate;
+        public _DaCtlEvents_IdleCompleteEventHandler m_IdleCompleteDelegate;
+        public _DaCtlEvents_MoveEventHandler m_MoveDelegate;
+        public _DaCtlEvents_SizeEventHandler m_SizeDelegate;
+        public _DaCtlEvents_BalloonShowEventHandler m_BalloonShowDelegate;
+        public _DaCtlEvents_BalloonHideEventHandler m_BalloonHideDelegate;
+        public _DaCtlEvents_HelpCompleteEventHandler m_HelpCompleteDelegate;
+        public _DaCtlEvents_ListenStartEventHandler m_ListenStartDelegate;
+        public _DaCtlEvents_ListenCompleteEventHandler m_ListenCompleteDelegate;
+        public _DaCtlEvents_DefaultCharacterChangeEventHandler m_DefaultCharacterChangeDelegate;
+        public _DaCtlEvents_AgentPropertyChangeEventHandler m_AgentPropertyChangeDelegate;
+        public _DaCtlEvents_ActiveClientChangeEventHandler m_ActiveClientChangeDelegate;
+
+        public void ActivateInput(string a)
+        {
+            // Each event method calls its delegate only when one is attached, so an unhandled
+            // event is silently dropped instead of raising a NullReferenceException back into the
+            // control. The field is read twice, so clearing it from another thread between the
+            // check and the call would still fault.
+            if (m_ActivateInputDelegate != null)
+            {
+                // Exceptions thrown by the handler are not caught here and propagate out of the
+                // event call back toward the caller that raised it.
+                m_ActivateInputDelegate(a);
+                return;
+            }
+        }
+
+        public void DeactivateInput(string a)
+        {
+            if (m_DeactivateInputDelegate != null)
+            {
+                m_DeactivateInputDelegate(a);
+                return;
+            }
+        }
+
+        /// <summary>
+        /// The string and four shorts are passed through unchanged in the same order; this class
+        /// gives them no meaning and does no range checking.
+        /// </summary>
+        public void Click(string a, short b, short c, short d, short e)
+        {
+            if (m_ClickDelegate != null)
+            {
+                m_ClickDelegate(a, b, c, d, e);
+                return;
+            }
+        }
+
+        public void DblClick(string a, short b, short c, short d, short e)
+        {
+            if (m_DblClickDelegate != null)
+            {
+                m_DblClickDelegate(a, b, c, d, e);
+                return;
+            }
+        }
+
+        public void DragStart(string a, short b, short c, short d, short e)
+        {
+            if (m_DragStartDelegate != null)
+            {
+                m_DragStartDelegate(a, b, c, d, e);
+                return;
+            }
+        }
+
+        public void DragComplete(string a, short b, short c, short d, short e)
+        {
+            if (m_DragCompleteDelegate != null)
+            {
+                m_DragCompleteDelegate(a, b, c, d, e);
+                return;
+            }
+        }
+
+        public void Show(string a, short b)
+        {
+            if (m_ShowDelegate != null)
+            {
+                m_ShowDelegate(a, b);
+                return;
+            }
+        }
+
+        public void Hide(string a, short b)
+        {
+            if (m_HideDelegate != null)
+            {
+                m_HideDelegate(a, b);
+                return;
+            }
+        }
+
+        /// <summary>
+        /// The request object is handed to the handler as received, with no copy or null check.
+        /// </summary>
+        public void RequestStart(DaCtlRequest a)
+        {
+            if (m_RequestStartDelegate != null)
+            {
+                m_RequestStartDelegate(a);
+                return;
+            }
+        }
+
+        public void RequestComplete(DaCtlRequest a)
+        {
+            if (m_RequestCompleteDelegate != null)
+            {
+                m_RequestCompleteDelegate(a);
+                return;
+            }
+        }
+
+        /// <summary>
+        /// Restart and Shutdown carry no arguments, so handlers learn only that the event happened.
+        /// </summary>
+        public void Restart()
+        {
+            if (m_RestartDelegate != null)
+            {
+                m_RestartDelegate();
+                return;
+            }
+        }
+
+        public void Shutdown()
+        {
+            if (m_ShutdownDelegate != null)
+            {
+                m_ShutdownDelegate();
+                return;
+            }
+        }
+
+        public void Bookmark(int a)
+        {
+            if (m_BookmarkDelegate != null)
+            {
+                m_BookmarkDelegate(a);
+                return;
+            }
+        }
+
+        /// <summary>
+        /// The user input object is passed through as received; a null argument reaches the handler
+        /// as null.
+        /// </summary>
+        public void Command(DaCtlUserInput a)
+        {
+            if (m_CommandDelegate != null)
+            {
+                m_CommandDelegate(a);
+                return;
+            }
+        }
+
+        public void IdleStart(string a)
+        {
+            if (m_IdleStartDelegate != null)
+            {
+                m_IdleStartDelegate(a);
+                return;
+            }
+        }
+
+        public void IdleComplete(string a)
+        {
+            if (m_IdleCompleteDelegate != null)
+            {
+                m_IdleCompleteDelegate(a);
+                return;
+            }
+        }
+
+        /// <summary>
+        /// Move forwards a string and three shorts, one fewer than the click and drag events; keep
+        /// the delegate signature in step with the interface if either changes.
+        /// </summary>
+        public void Move(string a, short b, short c, short d)
+        {
+            if (m_MoveDelegate != null)
+            {
+                m_MoveDelegate(a, b, c, d);
+                return;
+            }
+        }
+
+        public void Size(string a, short b, short c)
+        {
+            if (m_SizeDelegate != null)
+            {
+                m_SizeDelegate(a, b, c);
+                return;
+            }
+        }
+
+        public void BalloonShow(string a)
+        {
+            if (m_BalloonShowDelegate != null)
+            {
+                m_BalloonShowDelegate(a);
+                return;
+            }
+        }
+
+        public void BalloonHide(string a)
+        {
+            if (m_BalloonHideDelegate != null)
+            {
+                m_BalloonHideDelegate(a);
+                return;
+            }
+        }
+
+        /// <summary>
+        /// HelpComplete is the only event here with two strings; they are forwarded in the order
+        /// received.
+        /// </summary>
+        public void HelpComplete(string a, string b, short c)
+        {
+            if (m_HelpCompleteDelegate != null)
+            {
+                m_HelpCompleteDelegate(a, b, c);
+                return;
+            }
+        }
+
+        public void ListenStart(string a)
+        {
+            if (m_ListenStartDelegate != null)
+            {
+                m_ListenStartDelegate(a);
+                return;
+            }
+        }
+
+        public void ListenComplete(string a, short b)
+        {
+            if (m_ListenCompleteDelegate != null)
+            {
+                m_ListenCompleteDelegate(a, b);
+                return;
+            }
+        }
+
+        public void DefaultCharacterChange(string a)
+        {
+            if (m_DefaultCharacterChangeDelegate != null)
+            {
+                m_DefaultCharacterChangeDelegate(a);
+                return;
+            }
+        }
+
+        public void AgentPropertyChange()
+        {
+            if (m_AgentPropertyChangeDelegate != null)
+            {
+                m_AgentPropertyChangeDelegate();
+                return;
+            }
+        }
+
+        /// <summary>
+        /// The bool is forwarded as a managed bool; the interop layer handles any conversion from
+        /// the COM boolean type.
+        /// </summary>
+        public void ActiveClientChange(string a, bool b)
+        {
+            if (m_ActiveClientChangeDelegate != null)
+            {
+                m_ActiveClientChangeDelegate(a, b);
+                return;
+            }
+        }
+
+        /// <summary>
+        /// The constructor is internal, so only code in this assembly can create sinks, and the
+        /// event wiring decides which delegates get set. Every field starts cleared so a new sink
+        /// forwards nothing until handlers are attached.
+        /// </summary>
+        internal _DaCtlEvents_SinkHelper()
+        {
+            // A zero cookie marks a sink that has not yet been connected to a connection point.
+            m_dwCookie = 0;
+            m_ActivateInputDelegate = null;
+            m_DeactivateInputDelegate = null;
+            m_ClickDelegate = null;
+            m_DblClickDelegate = null;
+            m_DragStartDelegate = null;
+            m_DragCompleteDelegate = null;
+            m_ShowDelegate = null;
+            m_HideDelegate = null;
+            m_RequestStartDelegate = null;
+            m_RequestCompleteDelegate = null;
+            m_RestartDelegate = null;
+            m_ShutdownDelegate = null;
+            m_BookmarkDelegate = null;
+            m_CommandDelegate = null;
+            m_IdleStartDelegate = null;
+            m_IdleCompleteDelegate = null;
+            m_MoveDelegate = null;
+            m_SizeDelegate = null;
+            m_BalloonShowDelegate = null;
+            m_BalloonHideDelegate = null;
+            m_HelpCompleteDelegate = null;
+            m_ListenStartDelegate = null;
+            m_ListenCompleteDelegate = null;
+            m_DefaultCharacterChangeDelegate = null;
+            m_AgentPropertyChangeDelegate = null;
+            m_ActiveClientChangeDelegate = null;
+        }
+    }
+}
