@@ -14,11 +14,97 @@ namespace DoubleAgentCtl
 	[ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("DoubleAgentCtl._DaCtlEvents\0\0"), Guid("1147E530-A208-11DE-ABF2-002421116FB2")]
 	public class DaControlClass : IDaControl, DaControl, _DaCtlEvents_Event
 	{
+		[DispId(3)]
+		public virtual extern DaCtlCharacters Characters
+		{
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(3)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+		[DispId(4)]
+		public virtual extern DaCtlAudioOutput AudioOutput
+		{
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(4)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+		[DispId(5)]
+		public virtual extern DaCtlSpeechInput SpeechInput
+		{
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(5)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+		[DispId(8)]
+		public virtual extern DaCtlPropertySheet PropertySheet
+		{
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(8)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+		[DispId(9)]
+		public virtual extern bool Connected
+		{
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(9)]
+			get;
+			[param: In]
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(9)]
+			set;
+		}
+		[DispId(12)]
+		public virtual extern DaCtlCommandsWindow CommandsWindow
+		{
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(12)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+		[DispId(14)]
+		public virtual extern bool Suspended
+		{
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(14)]
+			get;
+		}
 		// Methods
 		[MethodImpl(MethodImplOptions.InternalCall), DispId(20)]
 		public virtual extern void ShowDefaultCharacterProperties(
 			[In, Optional, MarshalAs(UnmanagedType.Struct)] object x, 
 			[In, Optional, MarshalAs(UnmanagedType.Struct)] object y);
+		[DispId(21)]
+		public virtual extern bool RaiseRequestErrors
+		{
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(21)]
+			get;
+			[param: In]
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(21)]
+			set;
+		}
+		// Events
+		public virtual extern event _DaCtlEvents_ActivateInputEventHandler ActivateInput;
+		public virtual extern event _DaCtlEvents_DeactivateInputEventHandler DeactivateInput;
+		public virtual extern event _DaCtlEvents_ClickEventHandler Click;
+		public virtual extern event _DaCtlEvents_DblClickEventHandler DblClick;
+		public virtual extern event _DaCtlEvents_DragStartEventHandler DragStart;
+		public virtual extern event _DaCtlEvents_DragCompleteEventHandler DragComplete;
+		public virtual extern event _DaCtlEvents_ShowEventHandler Show;
+		public virtual extern event _DaCtlEvents_HideEventHandler Hide;
+		public virtual extern event _DaCtlEvents_RequestStartEventHandler RequestStart;
+		public virtual extern event _DaCtlEvents_RequestCompleteEventHandler RequestComplete;
+		public virtual extern event _DaCtlEvents_RestartEventHandler Restart;
+		public virtual extern event _DaCtlEvents_ShutdownEventHandler Shutdown;
+		public virtual extern event _DaCtlEvents_BookmarkEventHandler Bookmark;
+		public virtual extern event _DaCtlEvents_CommandEventHandler Command;
+		public virtual extern event _DaCtlEvents_IdleStartEventHandler IdleStart;
+		public virtual extern event _DaCtlEvents_IdleCompleteEventHandler IdleComplete;
+		public virtual extern event _DaCtlEvents_MoveEventHandler Move;
+		public virtual extern event _DaCtlEvents_SizeEventHandler Size;
+		public virtual extern event _DaCtlEvents_BalloonShowEventHandler BalloonShow;
+		public virtual extern event _DaCtlEvents_BalloonHideEventHandler BalloonHide;
+		public virtual extern event _DaCtlEvents_HelpCompleteEventHandler HelpComplete;
+		public virtual extern event _DaCtlEvents_ListenStartEventHandler ListenStart;
+		public virtual extern event _DaCtlEvents_ListenCompleteEventHandler ListenComplete;
+		public virtual extern event _DaCtlEvents_DefaultCharacterChangeEventHandler DefaultCharacterChange;
+		public virtual extern event _DaCtlEvents_AgentPropertyChangeEventHandler AgentPropertyChange;
+		public virtual extern event _DaCtlEvents_ActiveClientChangeEventHandler ActiveClientChange;
 	}
 
 	[ComImport, Guid("1147E54B-A208-11DE-ABF2-002421116FB2"), ClassInterface(ClassInterfaceType.None)]
@@ -164,10 +250,69 @@ namespace DoubleAgentCtl
 	[ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable), Guid("1147E549-A208-11DE-ABF2-002421116FB2")]
 	public interface IDaControl
 	{
+		[DispId(3)]
+		DaCtlCharacters Characters
+		{
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(3)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+		[DispId(4)]
+		DaCtlAudioOutput AudioOutput
+		{
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(4)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+		[DispId(5)]
+		DaCtlSpeechInput SpeechInput
+		{
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(5)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+		[DispId(8)]
+		DaCtlPropertySheet PropertySheet
+		{
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(8)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+		[DispId(9)]
+		bool Connected
+		{
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(9)]
+			get;
+			[param: In]
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(9)]
+			set;
+		}
+		[DispId(12)]
+		DaCtlCommandsWindow CommandsWindow
+		{
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(12)]
+			[return: MarshalAs(UnmanagedType.Interface)]
+			get;
+		}
+		[DispId(14)]
+		bool Suspended
+		{
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(14)]
+			get;
+		}
 		[MethodImpl(MethodImplOptions.InternalCall), DispId(20)]
 		void ShowDefaultCharacterProperties(
 			[In, Optional, MarshalAs(UnmanagedType.Struct)] object x, 
 			[In, Optional, MarshalAs(UnmanagedType.Struct)] object y);
+		[DispId(21)]
+		bool RaiseRequestErrors
+		{
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(21)]
+			get;
+			[param: In]
+			[MethodImpl(MethodImplOptions.InternalCall), DispId(21)]
+			set;
+		}
 	}
 
 	[ComImport, Guid("1147E548-A208-11DE-ABF2-002421116FB2"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDispatchable)]

@@ -1286,6 +1286,33 @@ namespace DoubleAgentCtl
                     }
                 }
             }
+        // The events of _DaCtlEvents_Event, each joined to its add_ and remove_ method above.
+        event _DaCtlEvents_ActivateInputEventHandler _DaCtlEvents_Event.ActivateInput { add { add_ActivateInput(value); } remove { remove_ActivateInput(value); } }
+        event _DaCtlEvents_DeactivateInputEventHandler _DaCtlEvents_Event.DeactivateInput { add { add_DeactivateInput(value); } remove { remove_DeactivateInput(value); } }
+        event _DaCtlEvents_ClickEventHandler _DaCtlEvents_Event.Click { add { add_Click(value); } remove { remove_Click(value); } }
+        event _DaCtlEvents_DblClickEventHandler _DaCtlEvents_Event.DblClick { add { add_DblClick(value); } remove { remove_DblClick(value); } }
+        event _DaCtlEvents_DragStartEventHandler _DaCtlEvents_Event.DragStart { add { add_DragStart(value); } remove { remove_DragStart(value); } }
+        event _DaCtlEvents_DragCompleteEventHandler _DaCtlEvents_Event.DragComplete { add { add_DragComplete(value); } remove { remove_DragComplete(value); } }
+        event _DaCtlEvents_ShowEventHandler _DaCtlEvents_Event.Show { add { add_Show(value); } remove { remove_Show(value); } }
+        event _DaCtlEvents_HideEventHandler _DaCtlEvents_Event.Hide { add { add_Hide(value); } remove { remove_Hide(value); } }
+        event _DaCtlEvents_RequestStartEventHandler _DaCtlEvents_Event.RequestStart { add { add_RequestStart(value); } remove { remove_RequestStart(value); } }
+        event _DaCtlEvents_RequestCompleteEventHandler _DaCtlEvents_Event.RequestComplete { add { add_RequestComplete(value); } remove { remove_RequestComplete(value); } }
+        event _DaCtlEvents_RestartEventHandler _DaCtlEvents_Event.Restart { add { add_Restart(value); } remove { remove_Restart(value); } }
+        event _DaCtlEvents_ShutdownEventHandler _DaCtlEvents_Event.Shutdown { add { add_Shutdown(value); } remove { remove_Shutdown(value); } }
+        event _DaCtlEvents_BookmarkEventHandler _DaCtlEvents_Event.Bookmark { add { add_Bookmark(value); } remove { remove_Bookmark(value); } }
+        event _DaCtlEvents_CommandEventHandler _DaCtlEvents_Event.Command { add { add_Command(value); } remove { remove_Command(value); } }
+        event _DaCtlEvents_IdleStartEventHandler _DaCtlEvents_Event.IdleStart { add { add_IdleStart(value); } remove { remove_IdleStart(value); } }
+        event _DaCtlEvents_IdleCompleteEventHandler _DaCtlEvents_Event.IdleComplete { add { add_IdleComplete(value); } remove { remove_IdleComplete(value); } }
+        event _DaCtlEvents_MoveEventHandler _DaCtlEvents_Event.Move { add { add_Move(value); } remove { remove_Move(value); } }
+        event _DaCtlEvents_SizeEventHandler _DaCtlEvents_Event.Size { add { add_Size(value); } remove { remove_Size(value); } }
+        event _DaCtlEvents_BalloonShowEventHandler _DaCtlEvents_Event.BalloonShow { add { add_BalloonShow(value); } remove { remove_BalloonShow(value); } }
+        event _DaCtlEvents_BalloonHideEventHandler _DaCtlEvents_Event.BalloonHide { add { add_BalloonHide(value); } remove { remove_BalloonHide(value); } }
+        event _DaCtlEvents_HelpCompleteEventHandler _DaCtlEvents_Event.HelpComplete { add { add_HelpComplete(value); } remove { remove_HelpComplete(value); } }
+        event _DaCtlEvents_ListenStartEventHandler _DaCtlEvents_Event.ListenStart { add { add_ListenStart(value); } remove { remove_ListenStart(value); } }
+        event _DaCtlEvents_ListenCompleteEventHandler _DaCtlEvents_Event.ListenComplete { add { add_ListenComplete(value); } remove { remove_ListenComplete(value); } }
+        event _DaCtlEvents_DefaultCharacterChangeEventHandler _DaCtlEvents_Event.DefaultCharacterChange { add { add_DefaultCharacterChange(value); } remove { remove_DefaultCharacterChange(value); } }
+        event _DaCtlEvents_AgentPropertyChangeEventHandler _DaCtlEvents_Event.AgentPropertyChange { add { add_AgentPropertyChange(value); } remove { remove_AgentPropertyChange(value); } }
+        event _DaCtlEvents_ActiveClientChangeEventHandler _DaCtlEvents_Event.ActiveClientChange { add { add_ActiveClientChange(value); } remove { remove_ActiveClientChange(value); } }
         /// <summary>
         /// Only suppresses finalization for this instance. Advised sinks and the connection point
         /// are released only through the remove_ methods.
