@@ -8,6 +8,10 @@ using DoubleAgentCtl;
 
 namespace DaControlStandIn
 {
+	/// <summary>
+	/// The class that the connection point is handed out as: Mono makes a COM object only as a
+	/// ComImport class, and this one names no interface that the object would have to support.
+	/// </summary>
 	[ComImport, Guid("24F1B81F-7E22-4BA0-A1C3-178036E5988D")]
 	class ComObject
 	{
@@ -28,12 +32,12 @@ namespace DaControlStandIn
 		}
 
 		/// <summary>
-		/// The control as a COM object, as `new DaControl()` gives it on Windows: calls on it go
+		/// The control as a COM object, as new DaControl() gives it on Windows: calls on it go
 		/// through COM interop into this object.
 		/// </summary>
 		public DaControl GetComObject()
 		{
-			return (DaControl)ToComObject(this);
+			return (DaControl)ToComObject(this, typeof(DaControlClass));
 		}
 
 		/// <summary>
@@ -74,7 +78,7 @@ namespace DaControlStandIn
 				throw new COMException("No connection point for " + riid, unchecked((int)0x80040200));
 			}
 			// Handed out as a COM object, which the event provider releases with ReleaseComObject.
-			ppCP = (IConnectionPoint)Marshal.GetTypedObjectForIUnknown(Marshal.GetIUnknownForObject(connectionPoint), typeof(ComObject));
+			ppCP = (IConnectionPoint)ToComObject(connectionPoint, typeof(ComObject));
 		}
 
 		public void EnumConnectionPoints(out IEnumConnectionPoints ppEnum)
@@ -82,9 +86,9 @@ namespace DaControlStandIn
 			throw new NotImplementedException();
 		}
 
-		static object ToComObject(object o)
+		static object ToComObject(object o, Type type)
 		{
-			return Marshal.GetTypedObjectForIUnknown(Marshal.GetIUnknownForObject(o), typeof(DaControlClass));
+			return Marshal.GetTypedObjectForIUnknown(Marshal.GetIUnknownForObject(o), type);
 		}
 	}
 }
