@@ -82,4 +82,16 @@ public class EventProviderTests
 		RaiseClickAndShow();
 		Assert.Equal(new[] { "Show Merlin 3" }, calls);
 	}
+
+	[Fact]
+	public void DisposingUnadvisesEverySinkAndReleasesTheConnectionPoint()
+	{
+		FieldInfo connectionPoint = typeof(_DaCtlEvents_EventProvider).GetField("m_ConnectionPoint", BindingFlags.NonPublic | BindingFlags.Instance);
+		events.Click += OnClick;
+		events.Show += OnShow;
+		((System.IDisposable)events).Dispose();
+		Assert.Null(connectionPoint.GetValue(events));
+		RaiseClickAndShow();
+		Assert.Empty(calls);
+	}
 }

@@ -7,7 +7,8 @@ namespace DoubleAgentCtl
     /// <summary>
     /// Bridges .NET event add and remove calls to the control's COM connection point. All event
     /// kinds share one connection point, with one sink helper and one cookie per registered
-    /// handler, and the connection point is released when the last handler of any kind is removed.
+    /// handler, and the connection point is released when the last handler of any kind is removed
+    /// or the provider is disposed.
     /// </summary>
     internal sealed class _DaCtlEvents_EventProvider : _DaCtlEvents_Event, IDisposable 
     {
@@ -32,7 +33,7 @@ namespace DoubleAgentCtl
                 lock(this)
                 {
                     // The connection point is looked up lazily, on the first add after
-                    // construction or after the last remove released it.
+                    // construction or after the last remove or Dispose released it.
                     if (m_ConnectionPoint == null)
                     {
                         Init();
@@ -1314,11 +1315,24 @@ namespace DoubleAgentCtl
         event _DaCtlEvents_AgentPropertyChangeEventHandler _DaCtlEvents_Event.AgentPropertyChange { add { add_AgentPropertyChange(value); } remove { remove_AgentPropertyChange(value); } }
         event _DaCtlEvents_ActiveClientChangeEventHandler _DaCtlEvents_Event.ActiveClientChange { add { add_ActiveClientChange(value); } remove { remove_ActiveClientChange(value); } }
         /// <summary>
-        /// Only suppresses finalization for this instance. Advised sinks and the connection point
-        /// are released only through the remove_ methods.
+        /// Unadvises every sink still advised and releases the connection point, as the last
+        /// remove would, then suppresses finalization for this instance.
         /// </summary>
         public void Dispose ()
         {
+            lock(this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (_DaCtlEvents_SinkHelper helper in m_aEventSinkHelpers)
+                    {
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);
         }
         /// <summary>
@@ -1350,7 +1364,8 @@ namespace DoubleAgentCtl
         /// </summary>
         private ArrayList m_aEventSinkHelpers;
         /// <summary>
-        /// Null until the first add, and null again after the last handler is removed.
+        /// Null until the first add, and null again after the last handler is removed
+        /// or the provider is disposed.
         /// </summary>
         private IConnectionPoint m_ConnectionPoint;
     } 
