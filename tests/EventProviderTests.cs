@@ -11,6 +11,7 @@ public class EventProviderTests
 	readonly StandInControl control = new StandInControl();
 	readonly _DaCtlEvents_Event events;
 	readonly List<string> calls = new List<string>();
+	static readonly FieldInfo connectionPoint = typeof(_DaCtlEvents_EventProvider).GetField("m_ConnectionPoint", BindingFlags.NonPublic | BindingFlags.Instance);
 
 	public EventProviderTests()
 	{
@@ -70,7 +71,6 @@ public class EventProviderTests
 	[Fact]
 	public void RemovingTheLastHandlerReleasesTheConnectionPoint()
 	{
-		FieldInfo connectionPoint = typeof(_DaCtlEvents_EventProvider).GetField("m_ConnectionPoint", BindingFlags.NonPublic | BindingFlags.Instance);
 		events.Click += OnClick;
 		events.Show += OnShow;
 		events.Click -= OnClick;
@@ -86,7 +86,6 @@ public class EventProviderTests
 	[Fact]
 	public void DisposingUnadvisesEverySinkAndReleasesTheConnectionPoint()
 	{
-		FieldInfo connectionPoint = typeof(_DaCtlEvents_EventProvider).GetField("m_ConnectionPoint", BindingFlags.NonPublic | BindingFlags.Instance);
 		events.Click += OnClick;
 		events.Show += OnShow;
 		((System.IDisposable)events).Dispose();
