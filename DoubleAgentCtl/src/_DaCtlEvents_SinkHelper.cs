@@ -45,7 +45,7 @@ namespace DoubleAgentCtl
         public _DaCtlEvents_AgentPropertyChangeEventHandler m_AgentPropertyChangeDelegate;
         public _DaCtlEvents_ActiveClientChangeEventHandler m_ActiveClientChangeDelegate;
 
-        public void ActivateInput(string a)
+        public void ActivateInput(string characterID)
         {
             // Each event method calls its delegate only when one is attached, so an unhandled
             // event is silently dropped instead of raising a NullReferenceException back into the
@@ -55,16 +55,16 @@ namespace DoubleAgentCtl
             {
                 // Exceptions thrown by the handler are not caught here and propagate out of the
                 // event call back toward the caller that raised it.
-                m_ActivateInputDelegate(a);
+                m_ActivateInputDelegate(characterID);
                 return;
             }
         }
 
-        public void DeactivateInput(string a)
+        public void DeactivateInput(string characterID)
         {
             if (m_DeactivateInputDelegate != null)
             {
-                m_DeactivateInputDelegate(a);
+                m_DeactivateInputDelegate(characterID);
                 return;
             }
         }
@@ -73,56 +73,56 @@ namespace DoubleAgentCtl
         /// The string and four shorts are passed through unchanged in the same order; this class
         /// gives them no meaning and does no range checking.
         /// </summary>
-        public void Click(string a, short b, short c, short d, short e)
+        public void Click(string characterID, short button, short shift, short x, short y)
         {
             if (m_ClickDelegate != null)
             {
-                m_ClickDelegate(a, b, c, d, e);
+                m_ClickDelegate(characterID, button, shift, x, y);
                 return;
             }
         }
 
-        public void DblClick(string a, short b, short c, short d, short e)
+        public void DblClick(string characterID, short button, short shift, short x, short y)
         {
             if (m_DblClickDelegate != null)
             {
-                m_DblClickDelegate(a, b, c, d, e);
+                m_DblClickDelegate(characterID, button, shift, x, y);
                 return;
             }
         }
 
-        public void DragStart(string a, short b, short c, short d, short e)
+        public void DragStart(string characterID, short button, short shift, short x, short y)
         {
             if (m_DragStartDelegate != null)
             {
-                m_DragStartDelegate(a, b, c, d, e);
+                m_DragStartDelegate(characterID, button, shift, x, y);
                 return;
             }
         }
 
-        public void DragComplete(string a, short b, short c, short d, short e)
+        public void DragComplete(string characterID, short button, short shift, short x, short y)
         {
             if (m_DragCompleteDelegate != null)
             {
-                m_DragCompleteDelegate(a, b, c, d, e);
+                m_DragCompleteDelegate(characterID, button, shift, x, y);
                 return;
             }
         }
 
-        public void Show(string a, short b)
+        public void Show(string characterID, short cause)
         {
             if (m_ShowDelegate != null)
             {
-                m_ShowDelegate(a, b);
+                m_ShowDelegate(characterID, cause);
                 return;
             }
         }
 
-        public void Hide(string a, short b)
+        public void Hide(string characterID, short cause)
         {
             if (m_HideDelegate != null)
             {
-                m_HideDelegate(a, b);
+                m_HideDelegate(characterID, cause);
                 return;
             }
         }
@@ -130,20 +130,20 @@ namespace DoubleAgentCtl
         /// <summary>
         /// The request object is handed to the handler as received, with no copy or null check.
         /// </summary>
-        public void RequestStart(DaCtlRequest a)
+        public void RequestStart(DaCtlRequest request)
         {
             if (m_RequestStartDelegate != null)
             {
-                m_RequestStartDelegate(a);
+                m_RequestStartDelegate(request);
                 return;
             }
         }
 
-        public void RequestComplete(DaCtlRequest a)
+        public void RequestComplete(DaCtlRequest request)
         {
             if (m_RequestCompleteDelegate != null)
             {
-                m_RequestCompleteDelegate(a);
+                m_RequestCompleteDelegate(request);
                 return;
             }
         }
@@ -169,11 +169,11 @@ namespace DoubleAgentCtl
             }
         }
 
-        public void Bookmark(int a)
+        public void Bookmark(int bookmarkID)
         {
             if (m_BookmarkDelegate != null)
             {
-                m_BookmarkDelegate(a);
+                m_BookmarkDelegate(bookmarkID);
                 return;
             }
         }
@@ -182,29 +182,29 @@ namespace DoubleAgentCtl
         /// The user input object is passed through as received; a null argument reaches the handler
         /// as null.
         /// </summary>
-        public void Command(DaCtlUserInput a)
+        public void Command(DaCtlUserInput userInput)
         {
             if (m_CommandDelegate != null)
             {
-                m_CommandDelegate(a);
+                m_CommandDelegate(userInput);
                 return;
             }
         }
 
-        public void IdleStart(string a)
+        public void IdleStart(string characterID)
         {
             if (m_IdleStartDelegate != null)
             {
-                m_IdleStartDelegate(a);
+                m_IdleStartDelegate(characterID);
                 return;
             }
         }
 
-        public void IdleComplete(string a)
+        public void IdleComplete(string characterID)
         {
             if (m_IdleCompleteDelegate != null)
             {
-                m_IdleCompleteDelegate(a);
+                m_IdleCompleteDelegate(characterID);
                 return;
             }
         }
@@ -213,38 +213,38 @@ namespace DoubleAgentCtl
         /// Move forwards a string and three shorts, one fewer than the click and drag events; keep
         /// the delegate signature in step with the interface if either changes.
         /// </summary>
-        public void Move(string a, short b, short c, short d)
+        public void Move(string characterID, short x, short y, short cause)
         {
             if (m_MoveDelegate != null)
             {
-                m_MoveDelegate(a, b, c, d);
+                m_MoveDelegate(characterID, x, y, cause);
                 return;
             }
         }
 
-        public void Size(string a, short b, short c)
+        public void Size(string characterID, short width, short height)
         {
             if (m_SizeDelegate != null)
             {
-                m_SizeDelegate(a, b, c);
+                m_SizeDelegate(characterID, width, height);
                 return;
             }
         }
 
-        public void BalloonShow(string a)
+        public void BalloonShow(string characterID)
         {
             if (m_BalloonShowDelegate != null)
             {
-                m_BalloonShowDelegate(a);
+                m_BalloonShowDelegate(characterID);
                 return;
             }
         }
 
-        public void BalloonHide(string a)
+        public void BalloonHide(string characterID)
         {
             if (m_BalloonHideDelegate != null)
             {
-                m_BalloonHideDelegate(a);
+                m_BalloonHideDelegate(characterID);
                 return;
             }
         }
@@ -253,38 +253,38 @@ namespace DoubleAgentCtl
         /// HelpComplete is the only event here with two strings; they are forwarded in the order
         /// received.
         /// </summary>
-        public void HelpComplete(string a, string b, short c)
+        public void HelpComplete(string characterID, string name, short cause)
         {
             if (m_HelpCompleteDelegate != null)
             {
-                m_HelpCompleteDelegate(a, b, c);
+                m_HelpCompleteDelegate(characterID, name, cause);
                 return;
             }
         }
 
-        public void ListenStart(string a)
+        public void ListenStart(string characterID)
         {
             if (m_ListenStartDelegate != null)
             {
-                m_ListenStartDelegate(a);
+                m_ListenStartDelegate(characterID);
                 return;
             }
         }
 
-        public void ListenComplete(string a, short b)
+        public void ListenComplete(string characterID, short cause)
         {
             if (m_ListenCompleteDelegate != null)
             {
-                m_ListenCompleteDelegate(a, b);
+                m_ListenCompleteDelegate(characterID, cause);
                 return;
             }
         }
 
-        public void DefaultCharacterChange(string a)
+        public void DefaultCharacterChange(string gUID)
         {
             if (m_DefaultCharacterChangeDelegate != null)
             {
-                m_DefaultCharacterChangeDelegate(a);
+                m_DefaultCharacterChangeDelegate(gUID);
                 return;
             }
         }
@@ -302,11 +302,11 @@ namespace DoubleAgentCtl
         /// The bool is forwarded as a managed bool; the interop layer handles any conversion from
         /// the COM boolean type.
         /// </summary>
-        public void ActiveClientChange(string a, bool b)
+        public void ActiveClientChange(string characterID, bool active)
         {
             if (m_ActiveClientChangeDelegate != null)
             {
-                m_ActiveClientChangeDelegate(a, b);
+                m_ActiveClientChangeDelegate(characterID, active);
                 return;
             }
         }
