@@ -38,12 +38,11 @@ namespace DoubleAgentCtl
                     {
                         Init();
                     }
-                    IConnectionPoint cpoint = m_ConnectionPoint;
                     _DaCtlEvents_SinkHelper helper = new _DaCtlEvents_SinkHelper();
                     // Each handler gets its own sink and its own Advise cookie. A delegate added
                     // twice is therefore advised twice, and each copy is called when the event
                     // fires until it is removed.
-                    cpoint.Advise(helper, out helper.m_dwCookie);
+                    m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     // The delegate is stored only after Advise succeeds. If Advise throws, no
                     // helper is added, but a connection point obtained by Init just above stays
                     // held with an empty list.
@@ -122,9 +121,8 @@ namespace DoubleAgentCtl
                     {
                         Init();
                     }
-                    IConnectionPoint cpoint = m_ConnectionPoint;
                     _DaCtlEvents_SinkHelper helper = new _DaCtlEvents_SinkHelper();
-                    cpoint.Advise(helper, out helper.m_dwCookie);
+                    m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     helper.m_DeactivateInputDelegate = Delegate;
                     m_aEventSinkHelpers.Add(helper);
                 }
@@ -169,9 +167,8 @@ namespace DoubleAgentCtl
                     {
                         Init();
                     }
-                    IConnectionPoint cpoint = m_ConnectionPoint;
                     _DaCtlEvents_SinkHelper helper = new _DaCtlEvents_SinkHelper();
-                    cpoint.Advise(helper, out helper.m_dwCookie);
+                    m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     helper.m_ClickDelegate = Delegate;
                     m_aEventSinkHelpers.Add(helper);
                 }
@@ -216,9 +213,8 @@ namespace DoubleAgentCtl
                     {
                         Init();
                     }
-                    IConnectionPoint cpoint = m_ConnectionPoint;
                     _DaCtlEvents_SinkHelper helper = new _DaCtlEvents_SinkHelper();
-                    cpoint.Advise(helper, out helper.m_dwCookie);
+                    m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     helper.m_DblClickDelegate = Delegate;
                     m_aEventSinkHelpers.Add(helper);
                 }
@@ -263,9 +259,8 @@ namespace DoubleAgentCtl
                     {
                         Init();
                     }
-                    IConnectionPoint cpoint = m_ConnectionPoint;
                     _DaCtlEvents_SinkHelper helper = new _DaCtlEvents_SinkHelper();
-                    cpoint.Advise(helper, out helper.m_dwCookie);
+                    m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     helper.m_DragStartDelegate = Delegate;
                     m_aEventSinkHelpers.Add(helper);
                 }
@@ -310,9 +305,8 @@ namespace DoubleAgentCtl
                     {
                         Init();
                     }
-                    IConnectionPoint cpoint = m_ConnectionPoint;
                     _DaCtlEvents_SinkHelper helper = new _DaCtlEvents_SinkHelper();
-                    cpoint.Advise(helper, out helper.m_dwCookie);
+                    m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     helper.m_DragCompleteDelegate = Delegate;
                     m_aEventSinkHelpers.Add(helper);
                 }
@@ -357,9 +351,8 @@ namespace DoubleAgentCtl
                     {
                         Init();
                     }
-                    IConnectionPoint cpoint = m_ConnectionPoint;
                     _DaCtlEvents_SinkHelper helper = new _DaCtlEvents_SinkHelper();
-                    cpoint.Advise(helper, out helper.m_dwCookie);
+                    m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     helper.m_ShowDelegate = Delegate;
                     m_aEventSinkHelpers.Add(helper);
                 }
@@ -404,9 +397,8 @@ namespace DoubleAgentCtl
                     {
                         Init();
                     }
-                    IConnectionPoint cpoint = m_ConnectionPoint;
                     _DaCtlEvents_SinkHelper helper = new _DaCtlEvents_SinkHelper();
-                    cpoint.Advise(helper, out helper.m_dwCookie);
+                    m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     helper.m_HideDelegate = Delegate;
                     m_aEventSinkHelpers.Add(helper);
                 }
@@ -451,9 +443,8 @@ namespace DoubleAgentCtl
                     {
                         Init();
                     }
-                    IConnectionPoint cpoint = m_ConnectionPoint;
                     _DaCtlEvents_SinkHelper helper = new _DaCtlEvents_SinkHelper();
-                    cpoint.Advise(helper, out helper.m_dwCookie);
+                    m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     helper.m_RequestStartDelegate = Delegate;
                     m_aEventSinkHelpers.Add(helper);
                 }
@@ -498,9 +489,8 @@ namespace DoubleAgentCtl
                     {
                         Init();
                     }
-                    IConnectionPoint cpoint = m_ConnectionPoint;
                     _DaCtlEvents_SinkHelper helper = new _DaCtlEvents_SinkHelper();
-                    cpoint.Advise(helper, out helper.m_dwCookie);
+                    m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     helper.m_RequestCompleteDelegate = Delegate;
                     m_aEventSinkHelpers.Add(helper);
                 }
@@ -545,9 +535,8 @@ namespace DoubleAgentCtl
                     {
                         Init();
                     }
-                    IConnectionPoint cpoint = m_ConnectionPoint;
                     _DaCtlEvents_SinkHelper helper = new _DaCtlEvents_SinkHelper();
-                    cpoint.Advise(helper, out helper.m_dwCookie);
+                    m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     helper.m_RestartDelegate = Delegate;
                     m_aEventSinkHelpers.Add(helper);
                 }
@@ -592,9 +581,8 @@ namespace DoubleAgentCtl
                     {
                         Init();
                     }
-                    IConnectionPoint cpoint = m_ConnectionPoint;
                     _DaCtlEvents_SinkHelper helper = new _DaCtlEvents_SinkHelper();
-                    cpoint.Advise(helper, out helper.m_dwCookie);
+                    m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     helper.m_ShutdownDelegate = Delegate;
                     m_aEventSinkHelpers.Add(helper);
                 }
@@ -639,9 +627,8 @@ namespace DoubleAgentCtl
                     {
                         Init();
                     }
-                    IConnectionPoint cpoint = m_ConnectionPoint;
                     _DaCtlEvents_SinkHelper helper = new _DaCtlEvents_SinkHelper();
-                    cpoint.Advise(helper, out helper.m_dwCookie);
+                    m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     helper.m_BookmarkDelegate = Delegate;
                     m_aEventSinkHelpers.Add(helper);
                 }
@@ -686,9 +673,8 @@ namespace DoubleAgentCtl
                     {
                         Init();
                     }
-                    IConnectionPoint cpoint = m_ConnectionPoint;
                     _DaCtlEvents_SinkHelper helper = new _DaCtlEvents_SinkHelper();
-                    cpoint.Advise(helper, out helper.m_dwCookie);
+                    m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     helper.m_CommandDelegate = Delegate;
                     m_aEventSinkHelpers.Add(helper);
                 }
@@ -733,9 +719,8 @@ namespace DoubleAgentCtl
                     {
                         Init();
                     }
-                    IConnectionPoint cpoint = m_ConnectionPoint;
                     _DaCtlEvents_SinkHelper helper = new _DaCtlEvents_SinkHelper();
-                    cpoint.Advise(helper, out helper.m_dwCookie);
+                    m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     helper.m_IdleStartDelegate = Delegate;
                     m_aEventSinkHelpers.Add(helper);
                 }
@@ -780,9 +765,8 @@ namespace DoubleAgentCtl
                     {
                         Init();
                     }
-                    IConnectionPoint cpoint = m_ConnectionPoint;
                     _DaCtlEvents_SinkHelper helper = new _DaCtlEvents_SinkHelper();
-                    cpoint.Advise(helper, out helper.m_dwCookie);
+                    m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     helper.m_IdleCompleteDelegate = Delegate;
                     m_aEventSinkHelpers.Add(helper);
                 }
@@ -827,9 +811,8 @@ namespace DoubleAgentCtl
                     {
                         Init();
                     }
-                    IConnectionPoint cpoint = m_ConnectionPoint;
                     _DaCtlEvents_SinkHelper helper = new _DaCtlEvents_SinkHelper();
-                    cpoint.Advise(helper, out helper.m_dwCookie);
+                    m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     helper.m_MoveDelegate = Delegate;
                     m_aEventSinkHelpers.Add(helper);
                 }
@@ -874,9 +857,8 @@ namespace DoubleAgentCtl
                     {
                         Init();
                     }
-                    IConnectionPoint cpoint = m_ConnectionPoint;
                     _DaCtlEvents_SinkHelper helper = new _DaCtlEvents_SinkHelper();
-                    cpoint.Advise(helper, out helper.m_dwCookie);
+                    m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     helper.m_SizeDelegate = Delegate;
                     m_aEventSinkHelpers.Add(helper);
                 }
@@ -921,9 +903,8 @@ namespace DoubleAgentCtl
                     {
                         Init();
                     }
-                    IConnectionPoint cpoint = m_ConnectionPoint;
                     _DaCtlEvents_SinkHelper helper = new _DaCtlEvents_SinkHelper();
-                    cpoint.Advise(helper, out helper.m_dwCookie);
+                    m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     helper.m_BalloonShowDelegate = Delegate;
                     m_aEventSinkHelpers.Add(helper);
                 }
@@ -968,9 +949,8 @@ namespace DoubleAgentCtl
                     {
                         Init();
                     }
-                    IConnectionPoint cpoint = m_ConnectionPoint;
                     _DaCtlEvents_SinkHelper helper = new _DaCtlEvents_SinkHelper();
-                    cpoint.Advise(helper, out helper.m_dwCookie);
+                    m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     helper.m_BalloonHideDelegate = Delegate;
                     m_aEventSinkHelpers.Add(helper);
                 }
@@ -1015,9 +995,8 @@ namespace DoubleAgentCtl
                     {
                         Init();
                     }
-                    IConnectionPoint cpoint = m_ConnectionPoint;
                     _DaCtlEvents_SinkHelper helper = new _DaCtlEvents_SinkHelper();
-                    cpoint.Advise(helper, out helper.m_dwCookie);
+                    m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     helper.m_HelpCompleteDelegate = Delegate;
                     m_aEventSinkHelpers.Add(helper);
                 }
@@ -1062,9 +1041,8 @@ namespace DoubleAgentCtl
                     {
                         Init();
                     }
-                    IConnectionPoint cpoint = m_ConnectionPoint;
                     _DaCtlEvents_SinkHelper helper = new _DaCtlEvents_SinkHelper();
-                    cpoint.Advise(helper, out helper.m_dwCookie);
+                    m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     helper.m_ListenStartDelegate = Delegate;
                     m_aEventSinkHelpers.Add(helper);
                 }
@@ -1109,9 +1087,8 @@ namespace DoubleAgentCtl
                     {
                         Init();
                     }
-                    IConnectionPoint cpoint = m_ConnectionPoint;
                     _DaCtlEvents_SinkHelper helper = new _DaCtlEvents_SinkHelper();
-                    cpoint.Advise(helper, out helper.m_dwCookie);
+                    m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     helper.m_ListenCompleteDelegate = Delegate;
                     m_aEventSinkHelpers.Add(helper);
                 }
@@ -1156,9 +1133,8 @@ namespace DoubleAgentCtl
                     {
                         Init();
                     }
-                    IConnectionPoint cpoint = m_ConnectionPoint;
                     _DaCtlEvents_SinkHelper helper = new _DaCtlEvents_SinkHelper();
-                    cpoint.Advise(helper, out helper.m_dwCookie);
+                    m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     helper.m_DefaultCharacterChangeDelegate = Delegate;
                     m_aEventSinkHelpers.Add(helper);
                 }
@@ -1204,9 +1180,8 @@ namespace DoubleAgentCtl
                     {
                         Init();
                     }
-                    IConnectionPoint cpoint = m_ConnectionPoint;
                     _DaCtlEvents_SinkHelper helper = new _DaCtlEvents_SinkHelper();
-                    cpoint.Advise(helper, out helper.m_dwCookie);
+                    m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     helper.m_AgentPropertyChangeDelegate = Delegate;
                     m_aEventSinkHelpers.Add(helper);
                 }
@@ -1251,9 +1226,8 @@ namespace DoubleAgentCtl
                     {
                         Init();
                     }
-                    IConnectionPoint cpoint = m_ConnectionPoint;
                     _DaCtlEvents_SinkHelper helper = new _DaCtlEvents_SinkHelper();
-                    cpoint.Advise(helper, out helper.m_dwCookie);
+                    m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                     helper.m_ActiveClientChangeDelegate = Delegate;
                     m_aEventSinkHelpers.Add(helper);
                 }
