@@ -1317,12 +1317,12 @@ namespace DoubleAgentCtl
         {
             IConnectionPoint cpoint = null;
             // The interface identifier of the outgoing event interface whose connection point is
-            // requested from the container. It must match the interface the sink helper
-            // implements, or Advise on the returned point is rejected.
-            Guid tmp_guid = new Guid(0x1147E54A, 0xA208, 0x11DE, 0xAB, 0xF2, 0x00, 0x24, 0x21, 0x11, 0x6F, 0xB2);
+            // requested from the container: that of _DaCtlEvents, which the sink helper implements,
+            // so that Advise on the returned point accepts the sink.
+            Guid iid = typeof(_DaCtlEvents).GUID;
             // Through this interop declaration, a failing HRESULT is raised as an exception. In
             // that case m_ConnectionPoint stays null and the next add tries the lookup again.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid, out cpoint);
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out cpoint);
             m_ConnectionPoint = cpoint;
             // A new, empty list each time. Init is only reached when m_ConnectionPoint is null,
             // and the list is null at that point too.
