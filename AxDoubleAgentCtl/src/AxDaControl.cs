@@ -606,14 +606,12 @@ namespace AxDoubleAgentCtl
 			// Two slots, matching the two parameters of IDaControl.ShowDefaultCharacterProperties.
 			// The count must stay in step with that signature, or Invoke throws
 			// TargetParameterCountException.
-			object[] missingArgs = new object[2];
-			missingArgs[0] = Missing.Value;
-			missingArgs[1] = Missing.Value;
-			object[] args = missingArgs;
-			Type controlType = typeof(IDaControl);
+			object[] args = new object[2];
+			args[0] = Missing.Value;
+			args[1] = Missing.Value;
 			// GetMethod by name alone throws AmbiguousMatchException if IDaControl ever gains a
 			// second overload with this name.
-			MethodInfo method = controlType.GetMethod("ShowDefaultCharacterProperties");
+			MethodInfo method = typeof(IDaControl).GetMethod("ShowDefaultCharacterProperties");
 			// Exceptions raised by the control reach the caller wrapped in
 			// TargetInvocationException, not thrown directly as they are in the two-argument
 			// overload.
