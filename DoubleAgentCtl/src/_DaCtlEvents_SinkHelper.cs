@@ -56,7 +56,6 @@ namespace DoubleAgentCtl
                 // Exceptions thrown by the handler are not caught here and propagate out of the
                 // event call back toward the caller that raised it.
                 m_ActivateInputDelegate(characterID);
-                return;
             }
         }
 
@@ -65,7 +64,6 @@ namespace DoubleAgentCtl
             if (m_DeactivateInputDelegate != null)
             {
                 m_DeactivateInputDelegate(characterID);
-                return;
             }
         }
 
@@ -78,7 +76,6 @@ namespace DoubleAgentCtl
             if (m_ClickDelegate != null)
             {
                 m_ClickDelegate(characterID, button, shift, x, y);
-                return;
             }
         }
 
@@ -87,7 +84,6 @@ namespace DoubleAgentCtl
             if (m_DblClickDelegate != null)
             {
                 m_DblClickDelegate(characterID, button, shift, x, y);
-                return;
             }
         }
 
@@ -96,7 +92,6 @@ namespace DoubleAgentCtl
             if (m_DragStartDelegate != null)
             {
                 m_DragStartDelegate(characterID, button, shift, x, y);
-                return;
             }
         }
 
@@ -105,7 +100,6 @@ namespace DoubleAgentCtl
             if (m_DragCompleteDelegate != null)
             {
                 m_DragCompleteDelegate(characterID, button, shift, x, y);
-                return;
             }
         }
 
@@ -114,7 +108,6 @@ namespace DoubleAgentCtl
             if (m_ShowDelegate != null)
             {
                 m_ShowDelegate(characterID, cause);
-                return;
             }
         }
 
@@ -123,7 +116,6 @@ namespace DoubleAgentCtl
             if (m_HideDelegate != null)
             {
                 m_HideDelegate(characterID, cause);
-                return;
             }
         }
 
@@ -135,7 +127,6 @@ namespace DoubleAgentCtl
             if (m_RequestStartDelegate != null)
             {
                 m_RequestStartDelegate(request);
-                return;
             }
         }
 
@@ -144,7 +135,6 @@ namespace DoubleAgentCtl
             if (m_RequestCompleteDelegate != null)
             {
                 m_RequestCompleteDelegate(request);
-                return;
             }
         }
 
@@ -156,7 +146,6 @@ namespace DoubleAgentCtl
             if (m_RestartDelegate != null)
             {
                 m_RestartDelegate();
-                return;
             }
         }
 
@@ -165,7 +154,6 @@ namespace DoubleAgentCtl
             if (m_ShutdownDelegate != null)
             {
                 m_ShutdownDelegate();
-                return;
             }
         }
 
@@ -174,7 +162,6 @@ namespace DoubleAgentCtl
             if (m_BookmarkDelegate != null)
             {
                 m_BookmarkDelegate(bookmarkID);
-                return;
             }
         }
 
@@ -187,7 +174,6 @@ namespace DoubleAgentCtl
             if (m_CommandDelegate != null)
             {
                 m_CommandDelegate(userInput);
-                return;
             }
         }
 
@@ -196,7 +182,6 @@ namespace DoubleAgentCtl
             if (m_IdleStartDelegate != null)
             {
                 m_IdleStartDelegate(characterID);
-                return;
             }
         }
 
@@ -205,7 +190,6 @@ namespace DoubleAgentCtl
             if (m_IdleCompleteDelegate != null)
             {
                 m_IdleCompleteDelegate(characterID);
-                return;
             }
         }
 
@@ -218,7 +202,6 @@ namespace DoubleAgentCtl
             if (m_MoveDelegate != null)
             {
                 m_MoveDelegate(characterID, x, y, cause);
-                return;
             }
         }
 
@@ -227,7 +210,6 @@ namespace DoubleAgentCtl
             if (m_SizeDelegate != null)
             {
                 m_SizeDelegate(characterID, width, height);
-                return;
             }
         }
 
@@ -236,7 +218,6 @@ namespace DoubleAgentCtl
             if (m_BalloonShowDelegate != null)
             {
                 m_BalloonShowDelegate(characterID);
-                return;
             }
         }
 
@@ -245,7 +226,6 @@ namespace DoubleAgentCtl
             if (m_BalloonHideDelegate != null)
             {
                 m_BalloonHideDelegate(characterID);
-                return;
             }
         }
 
@@ -258,7 +238,6 @@ namespace DoubleAgentCtl
             if (m_HelpCompleteDelegate != null)
             {
                 m_HelpCompleteDelegate(characterID, name, cause);
-                return;
             }
         }
 
@@ -267,7 +246,6 @@ namespace DoubleAgentCtl
             if (m_ListenStartDelegate != null)
             {
                 m_ListenStartDelegate(characterID);
-                return;
             }
         }
 
@@ -276,7 +254,6 @@ namespace DoubleAgentCtl
             if (m_ListenCompleteDelegate != null)
             {
                 m_ListenCompleteDelegate(characterID, cause);
-                return;
             }
         }
 
@@ -285,7 +262,6 @@ namespace DoubleAgentCtl
             if (m_DefaultCharacterChangeDelegate != null)
             {
                 m_DefaultCharacterChangeDelegate(gUID);
-                return;
             }
         }
 
@@ -294,7 +270,6 @@ namespace DoubleAgentCtl
             if (m_AgentPropertyChangeDelegate != null)
             {
                 m_AgentPropertyChangeDelegate();
-                return;
             }
         }
 
@@ -307,45 +282,16 @@ namespace DoubleAgentCtl
             if (m_ActiveClientChangeDelegate != null)
             {
                 m_ActiveClientChangeDelegate(characterID, active);
-                return;
             }
         }
 
         /// <summary>
         /// The constructor is internal, so only code in this assembly can create sinks, and the
-        /// event wiring decides which delegates get set. Every field starts cleared so a new sink
-        /// forwards nothing until handlers are attached.
+        /// event wiring decides which delegates get set. Every field starts at null or 0, so a new
+        /// sink forwards nothing until handlers are attached.
         /// </summary>
         internal _DaCtlEvents_SinkHelper()
         {
-            // A zero cookie marks a sink that has not yet been connected to a connection point.
-            m_dwCookie = 0;
-            m_ActivateInputDelegate = null;
-            m_DeactivateInputDelegate = null;
-            m_ClickDelegate = null;
-            m_DblClickDelegate = null;
-            m_DragStartDelegate = null;
-            m_DragCompleteDelegate = null;
-            m_ShowDelegate = null;
-            m_HideDelegate = null;
-            m_RequestStartDelegate = null;
-            m_RequestCompleteDelegate = null;
-            m_RestartDelegate = null;
-            m_ShutdownDelegate = null;
-            m_BookmarkDelegate = null;
-            m_CommandDelegate = null;
-            m_IdleStartDelegate = null;
-            m_IdleCompleteDelegate = null;
-            m_MoveDelegate = null;
-            m_SizeDelegate = null;
-            m_BalloonShowDelegate = null;
-            m_BalloonHideDelegate = null;
-            m_HelpCompleteDelegate = null;
-            m_ListenStartDelegate = null;
-            m_ListenCompleteDelegate = null;
-            m_DefaultCharacterChangeDelegate = null;
-            m_AgentPropertyChangeDelegate = null;
-            m_ActiveClientChangeDelegate = null;
         }
     }
 }
